@@ -303,16 +303,14 @@ namespace WindowsFormsApplication1
 
             //テラバイト単位表示
             double TeraSpace;
+            double GigaSpace, MegaSpace;
             if (ulFreeBytesAvailableToCaller >= TB)
             {
                 TeraSpace = ulFreeBytesAvailableToCaller / TB;
                 asDiskSpace = TeraSpace.ToString("0.000") + "TB";
-                return;
             }
-            
             //ギガバイト単位表示
-            double GigaSpace, MegaSpace;
-            if (ulFreeBytesAvailableToCaller >= GB)
+            else if (ulFreeBytesAvailableToCaller >= GB)
             {
                 GigaSpace = ulFreeBytesAvailableToCaller / GB;
                 asDiskSpace = GigaSpace.ToString("0.000") + "GB";
