@@ -47,6 +47,7 @@ namespace WindowsFormsApplication1
             this.MenuStripVersion = new System.Windows.Forms.ToolStripMenuItem();
             this.ChkBoxCameraModeAfter = new System.Windows.Forms.CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.panelModelPosition = new System.Windows.Forms.Panel();
             this.RadioModelBefore = new System.Windows.Forms.RadioButton();
             this.RadioModelAfter = new System.Windows.Forms.RadioButton();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
@@ -66,6 +67,7 @@ namespace WindowsFormsApplication1
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1.SuspendLayout();
             this.groupBox1.SuspendLayout();
+            this.panelModelPosition.SuspendLayout();
             this.groupBox6.SuspendLayout();
             this.groupBox3.SuspendLayout();
             this.grpDiskSpace.SuspendLayout();
@@ -239,8 +241,7 @@ namespace WindowsFormsApplication1
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.RadioModelBefore);
-            this.groupBox1.Controls.Add(this.RadioModelAfter);
+            this.groupBox1.Controls.Add(this.panelModelPosition);
             this.groupBox1.Controls.Add(this.ChkBoxCameraModeAfter);
             this.groupBox1.Controls.Add(this.groupBox6);
             this.groupBox1.Controls.Add(this.RadioDay);
@@ -253,11 +254,20 @@ namespace WindowsFormsApplication1
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "フォルダ名パターン";
             // 
+            // panelModelPosition
+            // 
+            this.panelModelPosition.Controls.Add(this.RadioModelBefore);
+            this.panelModelPosition.Controls.Add(this.RadioModelAfter);
+            this.panelModelPosition.Location = new System.Drawing.Point(36, 99);
+            this.panelModelPosition.Name = "panelModelPosition";
+            this.panelModelPosition.Size = new System.Drawing.Size(76, 16);
+            this.panelModelPosition.TabIndex = 4;
+            // 
             // RadioModelBefore
             // 
             this.RadioModelBefore.AutoSize = true;
             this.RadioModelBefore.Enabled = false;
-            this.RadioModelBefore.Location = new System.Drawing.Point(36, 99);
+            this.RadioModelBefore.Location = new System.Drawing.Point(0, 0);
             this.RadioModelBefore.Name = "RadioModelBefore";
             this.RadioModelBefore.Size = new System.Drawing.Size(35, 16);
             this.RadioModelBefore.TabIndex = 1;
@@ -270,7 +280,7 @@ namespace WindowsFormsApplication1
             // 
             this.RadioModelAfter.AutoSize = true;
             this.RadioModelAfter.Enabled = false;
-            this.RadioModelAfter.Location = new System.Drawing.Point(77, 99);
+            this.RadioModelAfter.Location = new System.Drawing.Point(41, 0);
             this.RadioModelAfter.Name = "RadioModelAfter";
             this.RadioModelAfter.Size = new System.Drawing.Size(35, 16);
             this.RadioModelAfter.TabIndex = 0;
@@ -440,6 +450,7 @@ namespace WindowsFormsApplication1
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // FormMain
@@ -464,6 +475,8 @@ namespace WindowsFormsApplication1
             this.menuStrip1.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
+            this.panelModelPosition.ResumeLayout(false);
+            this.panelModelPosition.PerformLayout();
             this.groupBox6.ResumeLayout(false);
             this.groupBox6.PerformLayout();
             this.groupBox3.ResumeLayout(false);
@@ -494,6 +507,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.ToolStripMenuItem MenuStripEnd;
         private System.Windows.Forms.CheckBox ChkBoxCameraModeAfter;
         private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Panel panelModelPosition;
         private System.Windows.Forms.RadioButton RadioModelAfter;
         private System.Windows.Forms.RadioButton RadioModelBefore;
         private System.Windows.Forms.GroupBox groupBox3;
