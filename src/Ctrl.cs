@@ -178,10 +178,9 @@ namespace WindowsFormsApplication1
 
                 bool rewriteMode = false;
                 Setting.ENUM_REWRITE_MODE rwMode = sttInst.GetRewriteMode();
-                // NONE counts as overwrite here because MakeCpyList already dropped existing
-                // targets under NONE. Any pair that reaches this point under NONE or FORCE is
-                // meant to replace its target.
-                if (rwMode == Setting.ENUM_REWRITE_MODE.MODE_REWRITE_FORCE || rwMode == Setting.ENUM_REWRITE_MODE.MODE_REWRITE_NONE)
+                // MakeCpyList keeps an existing target under NEW only when the source is newer, so
+                // any pair that reaches this point under NEW or FORCE is meant to replace it.
+                if (rwMode == Setting.ENUM_REWRITE_MODE.MODE_REWRITE_FORCE || rwMode == Setting.ENUM_REWRITE_MODE.MODE_REWRITE_NEW)
                 {
                     rewriteMode = true;
                 }

@@ -173,14 +173,14 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// An empty folder name means "no folder", so the text box is disabled and the checkbox is
-        /// checked. Changing Checked also fires ChkBoxNoCameraFolder_CheckedChanged.
+        /// checked. Changing Checked also fires ChkBoxNoCameraFolder_CheckedChanged, which resets the
+        /// folder name to the model name, so the stored name is shown after it.
         /// </summary>
         private void CmbCameraName_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             int selindex = CmbCameraName.SelectedIndex;
             Setting setting = Setting.GetInstance();
             String name = setting.GetCameraConvName(selindex);
-            TxtCameraFolderName.Text = name;
             if (name == "")
             {
                 TxtCameraFolderName.Enabled = false;
@@ -191,6 +191,7 @@ namespace WindowsFormsApplication1
                 TxtCameraFolderName.Enabled = true;
                 ChkBoxNoCameraFolder.Checked = false;
             }
+            TxtCameraFolderName.Text = name;
         }
 
         /// <summary>

@@ -31,6 +31,8 @@ namespace WindowsFormsApplication1.Tests
 
         public void Dispose()
         {
+            // A finished sort's worker clears the Ctrl singleton just after its dialog closes.
+            Thread.Sleep(50);
             Environment.CurrentDirectory = oldDir;
             Directory.Delete(Dir, true);
         }
