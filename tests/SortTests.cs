@@ -24,8 +24,7 @@ namespace WindowsFormsApplication1.Tests
             using (var form = Start("FolderNamekind=1", "DstFolder=" + Dst, "CameraModelChecked=1", "CopyMode=1"))
             {
                 var data = new DataObject(DataFormats.FileDrop, new[] { a, Path.Combine(Dir, "in", "sub") });
-                typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                Call(form, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             }
             Assert.True(File.Exists(Out("2015", "0704", "Cam_A", "a.jpg")));
             Assert.True(File.Exists(Out("2016", "0102", "CamB", "b.jpg")));
