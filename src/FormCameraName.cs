@@ -50,9 +50,7 @@ namespace WindowsFormsApplication1
         {
             int selindex = CmbCameraName.SelectedIndex;
             Setting setting = Setting.GetInstance();
-            // selindex can be -1 when nothing is selected. That still passes this test, so
-            // GetCameraName receives -1.
-            if (setting.GetCameraNameNum() > selindex)
+            if (setting.GetCameraNameNum() > selindex && selindex >= 0)
             {
                 String nameSet = setting.GetCameraName(selindex);
                 if (ChkBoxNoCameraFolder.Checked)

@@ -67,6 +67,17 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void NoFolderBoxWithNoModelSelectedChangesNothing()
+        {
+            using (var frm = new FormCameraName())
+            {
+                frm.Show();
+                Field<CheckBox>(frm, "ChkBoxNoCameraFolder").Checked = true;
+                Assert.Equal(0, Setting.GetCameraNameNum());
+            }
+        }
+
+        [Fact]
         public void StopEndsTheReadAfterTheFileInHand()
         {
             using (var frm = Read(true))
