@@ -68,10 +68,19 @@ namespace WindowsFormsApplication1
             }
 
             messageFunc("撮影情報解析中");
-            // Must run before MakeCpyList, which reads only the flattened list this builds.
-            cpyInst.MakeAllSrcList();
+            try
+            {
+                // Must run before MakeCpyList, which reads only the flattened list this builds.
+                cpyInst.MakeAllSrcList();
 
-            cpyInst.MakeCpyList(dstPath);
+                cpyInst.MakeCpyList(dstPath);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                // 読めないフォルダやファイルがあれば中止する (コピーする物は残らない)
+                errFunc(1);
+                cpyInst.CopyCancel();
+            }
 
             Setting sttInst = Setting.GetInstance();
             bool copyMode = sttInst.GetCopyMode();
@@ -187,8 +196,18 @@ namespace WindowsFormsApplication1
                 int ii;
                 for (ii = 0; ii < copyNum; ii++)
                 {
-                    string srcFile = (string)srcList[ii];
-                    string dstFile = (string)dstList[ii];
+                    string srcFile, dstFile;
+                    // CopyCancel clears the lists under the same lock, so a pair is read whole or
+                    // the loop ends.
+                    lock (srcList)
+                    {
+                        if (ii >= srcList.Count)
+                        {
+                            break;
+                        }
+                        srcFile = (string)srcList[ii];
+                        dstFile = (string)dstList[ii];
+                    }
 
                     // Destinations are always built with backslashes, so the last one separates
                     // the folder from the file name. With no backslash this would be -1 and Remove
@@ -196,21 +215,30 @@ namespace WindowsFormsApplication1
                     int SEARCH_INDEX = dstFile.LastIndexOf("\\"); //索引を逆から探す
                     string topDir = dstFile.Remove(SEARCH_INDEX);
 
-                    if (!Directory.Exists(topDir))
+                    try
                     {
-                        MakeDir(topDir);
-                    }
-
-                    bool deleteSw = false;
-                    if (rewriteMode == true)
-                    {
-                        if (File.Exists(dstFile))
+                        if (!Directory.Exists(topDir))
                         {
-                            deleteSw = true;
+                            MakeDir(topDir);
                         }
-                    }
 
-                    copyOne(srcFile, dstFile, deleteSw, copyMode);
+                        bool deleteSw = false;
+                        if (rewriteMode == true)
+                        {
+                            if (File.Exists(dstFile))
+                            {
+                                deleteSw = true;
+                            }
+                        }
+
+                        copyOne(srcFile, dstFile, deleteSw, copyMode);
+                    }
+                    catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                    {
+                        // 使用中や書き込み禁止のファイル・フォルダがあれば、容量不足と同じく中止する
+                        errFunc(1);
+                        CopyCancel();
+                    }
 
                     copyCount = ii + 1;
                     progressFunc(copyCount);
@@ -231,13 +259,16 @@ namespace WindowsFormsApplication1
             }
 
             /// <summary>
-            /// Also called from the worker itself when disk space runs out. Clearing the lists can
-            /// shorten them under the running loop.
+            /// Also called from the worker itself when disk space runs out or a file cannot be
+            /// copied. The lists are cleared under the lock that the copy loop reads them with.
             /// </summary>
             public void CopyCancel()
             {
                 copyCancelFlg = true;
-                clearAll();
+                lock (srcList)
+                {
+                    clearAll();
+                }
             }
 
             /// <summary>
@@ -336,8 +367,8 @@ namespace WindowsFormsApplication1
                     return retStr;
                 }
 
-                // The image is not disposed here. Each call decodes the stream from its current
-                // position, so calling it twice on one stream relies on that position.
+                // Each call decodes the stream from its current position, so a second call on one
+                // stream must rewind it first.
                 Image img = Image.FromStream(fs, false, false);
                 int[] itemId = img.PropertyIdList;
                 int arrId = Array.IndexOf(itemId, (int)getId);
@@ -374,6 +405,7 @@ namespace WindowsFormsApplication1
 
                     retStr = resultStr;
                 }
+                img.Dispose();
 
                 return retStr;
             }
@@ -402,6 +434,7 @@ namespace WindowsFormsApplication1
                                 retStr = GetExStr(fs, 0x0110);
                                 retStr = retStr.Replace(' ', '_');
 
+                                fs.Position = 0;
                                 outDate = GetExStr(fs, 0x9003);
                             }
                             catch

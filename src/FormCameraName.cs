@@ -268,7 +268,10 @@ namespace WindowsFormsApplication1
             int idIndex = Array.IndexOf(idList, getId);
 
             if (idIndex == -1)
+            {
+                img.Dispose();
                 return retStr;
+            }
 
             PropertyItem pitm = img.PropertyItems[idIndex];
 
@@ -294,6 +297,7 @@ namespace WindowsFormsApplication1
             // Given an empty array, TrimEnd removes trailing whitespace.
             temp = temp.TrimEnd(new char[] { });
             retStr = temp;
+            img.Dispose();
 
             return retStr;
         }
@@ -307,14 +311,18 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Rebuilds the combo box in both cases, because names found before a cancel have already
-        /// been stored in the settings.
+        /// Rebuilds the combo box in every case, because names found before a cancel or an error
+        /// have already been stored in the settings.
         /// </summary>
         private void BGWorkerReadCameraName_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Cancelled)
             {
                 TxtReadState.Text = "キャンセルされました";
+            }
+            else if (e.Error != null)
+            {
+                TxtReadState.Text = "読み込みエラー";
             }
             else
             {

@@ -265,10 +265,15 @@ namespace WindowsFormsApplication1
         /// <returns></returns>
         private bool isWritableDrive(string dstDirName)
         {
-            // Only CD-ROM drives are refused; removable, network and other drive types pass. An
-            // empty path throws from Substring.
+            // Only CD-ROM drives and network paths without a drive letter (\\server\share, which
+            // DriveInfo cannot read) are refused; removable, mapped network and other drive types
+            // pass. An empty path throws from Substring.
             bool bRet = false;
             string stDrive = dstDirName.Substring(0, 1);
+            if (stDrive == "\\")
+            {
+                return bRet;
+            }
             var diskInfo = new DriveInfo(stDrive);
             if (diskInfo.DriveType != DriveType.CDRom)
             {
@@ -558,8 +563,8 @@ namespace WindowsFormsApplication1
             RadioYear.Enabled = true;
             RadioDay.Enabled = true;
             ChkBoxCameraModeAfter.Enabled = true;
-            RadioModelAfter.Enabled = true;
-            RadioModelBefore.Enabled = true;
+            RadioModelAfter.Enabled = ChkBoxCameraModeAfter.Checked;
+            RadioModelBefore.Enabled = ChkBoxCameraModeAfter.Checked;
             RadioRewriteNone.Enabled = true;
             RadioRewriteAbs.Enabled = true;
             RadioRewriteRename.Enabled = true;

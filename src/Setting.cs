@@ -130,7 +130,7 @@ namespace WindowsFormsApplication1
             if (isExists)
             {
 
-                StreamReader srFile = new StreamReader(filename, Encoding.Default);
+                using (StreamReader srFile = new StreamReader(filename, Encoding.Default))
                 while (srFile.Peek() >= 0)
                 {
                     buf = srFile.ReadLine();
@@ -148,7 +148,7 @@ namespace WindowsFormsApplication1
                         int getVal = 0;
                         int firstEqual = buf.IndexOf('=');
                         // int.Parse throws if the text after '=' is not an integer, and the
-                        // remaining lines are not read.
+                        // remaining lines are not read; the using still closes the file.
                         getVal = int.Parse(buf.Substring(firstEqual + 1));
                         // Any stored value at or above the count falls back to MODE_NO_DIR. For
                         // example, "FolderNamekind=5" loads as MODE_NO_DIR.
@@ -216,7 +216,6 @@ namespace WindowsFormsApplication1
                         }
                     }
                 }
-                srFile.Close();
             }
             else
             {

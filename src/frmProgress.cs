@@ -122,15 +122,24 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Also runs when setFinishCore closes the form, so ClearAll can run twice for one copy.
+        /// Closed before that, it cancels like the cancel button and stays open until the copy
+        /// thread's setFinishCore closes it.
         /// </summary>
         private void frmProgress_FormClosing(object sender,
             FormClosingEventArgs e)
         {
             Ctrl ctrl = Ctrl.GetInstance();
+            if (!finished)
+            {
+                e.Cancel = true;
+                ctrl.copyCancel();
+                return;
+            }
             ctrl.ClearAll();
         }
 
         private int procNum;
+        private bool finished;
         /// <summary>
         /// ClearAll runs only after Invoke returns, which is after setFinishCore has already closed
         /// the form.
@@ -147,19 +156,22 @@ namespace WindowsFormsApplication1
         {
             lblFileNum.Text = procNum.ToString() + " / " + totalNum.ToString();
             viewNum = 0;
+            finished = true;
             Close();
         }
+        private int errNum;
         /// <summary>
-        /// The num argument is ignored; only the out-of-space message is shown.
+        /// num 0 is the out-of-space message; 1 means a file or folder could not be read or written.
         /// </summary>
         private void setNoSpace(int num)
         {
+            errNum = num;
             this.Invoke(new setDelegete(setNoSpacehCore));
         }
 
         private void setNoSpacehCore()
         {
-            MessageBox.Show("容量が足りません", "ERROR");
+            MessageBox.Show(errNum == 0 ? "容量が足りません" : "ファイルにアクセスできません", "ERROR");
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -74,6 +75,17 @@ namespace WindowsFormsApplication1.Tests
                 frm.Show();
                 Field<CheckBox>(frm, "ChkBoxNoCameraFolder").Checked = true;
                 Assert.Equal(0, Setting.GetCameraNameNum());
+            }
+        }
+
+        [Fact]
+        public void UnreadableFileEndsTheReadWithAnError()
+        {
+            string inUse = Picture("b.jpg", "in/in-use.jpg");
+            using (new FileStream(inUse, FileMode.Open, FileAccess.Read, FileShare.None))
+            using (var frm = Read(false))
+            {
+                Assert.Equal("読み込みエラー", Field<Label>(frm, "TxtReadState").Text);
             }
         }
 

@@ -50,6 +50,7 @@ namespace WindowsFormsApplication1.Tests
             {
                 // BtnOpenFolderDialog_Click with the folder chosen in the dialog.
                 Assert.True((bool)Call(form, "isWritableDrive", Dst));
+                Assert.False((bool)Call(form, "isWritableDrive", @"\\server\share"));
                 Call(form, "viewDriveInfo", Dst);
 
                 var drive = new DriveInfo(Dst.Substring(0, 1));

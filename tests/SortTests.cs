@@ -110,5 +110,49 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(File.Exists(Out("20150704", "a.jpg")));
             Assert.False(Directory.Exists(Out("20160102")));
         }
+
+        [Fact]
+        public void ClosingTheDialogCancelsTheSort()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Picture("a.jpg", "in/" + i + ".jpg");
+            }
+            Ctrl.GetInstance().AddSrcPath(Path.Combine(Dir, "in"));
+            using (var frm = new frmProgress())
+            {
+                // Closed, as by the window's close box, at the first file looked at.
+                Field<Label>(frm, "lblFileNum").TextChanged += (s, e) => frm.Close();
+                frm.ShowDialog();
+                // The dialog stays until the cancelled job has run through to its end.
+                Assert.Equal("コピー中", Field<Label>(frm, "lblState").Text);
+            }
+            Assert.InRange(Directory.GetFiles(Dst, "*", SearchOption.AllDirectories).Length, 0, 1);
+        }
+
+        [Fact]
+        public void FileInUseStopsTheSortWithItsMessage()
+        {
+            Setting.SetRewriteMode(Mode.MODE_REWRITE_FORCE);
+            string a = Picture("a.jpg", "in/a.jpg");
+            string target = Out("20150704", "a.jpg");
+            Directory.CreateDirectory(Path.GetDirectoryName(target));
+            File.WriteAllText(target, "old");
+            // The target in use fails the copy; the source in use fails reading its date first.
+            foreach (string inUse in new[] { target, a })
+            {
+                var ctrl = Ctrl.GetInstance();
+                ctrl.ClearAll();
+                ctrl.AddSrcPath(a);
+                int err = -1;
+                var finished = new ManualResetEvent(false);
+                using (new FileStream(inUse, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    ctrl.DoCpy(Dst, n => { }, n => { }, n => finished.Set(), s => { }, n => err = n, s => { });
+                    Assert.True(finished.WaitOne(10000));
+                }
+                Assert.Equal(1, err);
+            }
+        }
     }
 }
