@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
             this.ヘルプHToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuStripHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuStripVersion = new System.Windows.Forms.ToolStripMenuItem();
-            this.ChkBoxCameraModeAfter = new System.Windows.Forms.CheckBox();
+            this.ChkBoxCameraModel = new System.Windows.Forms.CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.panelModelPosition = new System.Windows.Forms.Panel();
             this.RadioModelBefore = new System.Windows.Forms.RadioButton();
@@ -228,21 +228,21 @@ namespace WindowsFormsApplication1
             this.MenuStripVersion.Text = "バージョン情報";
             this.MenuStripVersion.Click += new System.EventHandler(this.MenuStripVersion_Click);
             // 
-            // ChkBoxCameraModeAfter
+            // ChkBoxCameraModel
             // 
-            this.ChkBoxCameraModeAfter.AutoSize = true;
-            this.ChkBoxCameraModeAfter.Location = new System.Drawing.Point(13, 84);
-            this.ChkBoxCameraModeAfter.Name = "ChkBoxCameraModeAfter";
-            this.ChkBoxCameraModeAfter.Size = new System.Drawing.Size(117, 16);
-            this.ChkBoxCameraModeAfter.TabIndex = 15;
-            this.ChkBoxCameraModeAfter.Text = "機種ごとの振り分け";
-            this.ChkBoxCameraModeAfter.UseVisualStyleBackColor = true;
-            this.ChkBoxCameraModeAfter.CheckedChanged += new System.EventHandler(this.ChkBoxCameraModel_CheckedChanged);
+            this.ChkBoxCameraModel.AutoSize = true;
+            this.ChkBoxCameraModel.Location = new System.Drawing.Point(13, 84);
+            this.ChkBoxCameraModel.Name = "ChkBoxCameraModel";
+            this.ChkBoxCameraModel.Size = new System.Drawing.Size(117, 16);
+            this.ChkBoxCameraModel.TabIndex = 15;
+            this.ChkBoxCameraModel.Text = "機種ごとの振り分け";
+            this.ChkBoxCameraModel.UseVisualStyleBackColor = true;
+            this.ChkBoxCameraModel.CheckedChanged += new System.EventHandler(this.ChkBoxCameraModel_CheckedChanged);
             // 
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.panelModelPosition);
-            this.groupBox1.Controls.Add(this.ChkBoxCameraModeAfter);
+            this.groupBox1.Controls.Add(this.ChkBoxCameraModel);
             this.groupBox1.Controls.Add(this.groupBox6);
             this.groupBox1.Controls.Add(this.RadioDay);
             this.groupBox1.Controls.Add(this.RadioAll);
@@ -434,7 +434,7 @@ namespace WindowsFormsApplication1
             this.RadioCopy.TabStop = true;
             this.RadioCopy.Text = "コピー";
             this.RadioCopy.UseVisualStyleBackColor = true;
-            this.RadioCopy.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.RadioCopy.CheckedChanged += new System.EventHandler(this.RadioCopy_CheckedChanged);
             // 
             // grpDest
             // 
@@ -505,7 +505,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.ToolStripMenuItem MenuStripFile;
         private System.Windows.Forms.ToolStripMenuItem MenuStripOpen;
         private System.Windows.Forms.ToolStripMenuItem MenuStripEnd;
-        private System.Windows.Forms.CheckBox ChkBoxCameraModeAfter;
+        private System.Windows.Forms.CheckBox ChkBoxCameraModel;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Panel panelModelPosition;
         private System.Windows.Forms.RadioButton RadioModelAfter;

@@ -167,8 +167,8 @@ namespace WindowsFormsApplication1
             
             // When the stored flag is false no event fires, and the model position radios keep the
             // disabled state set in the designer.
-            ChkBoxCameraModeAfter.Checked = setting.GetCameraNameEnable();
-            if (ChkBoxCameraModeAfter.Checked==true)
+            ChkBoxCameraModel.Checked = setting.GetCameraNameEnable();
+            if (ChkBoxCameraModel.Checked==true)
             {
               if ( setting.GetCameraNamePositionFront() == true)
               {
@@ -300,29 +300,29 @@ namespace WindowsFormsApplication1
             string acDriveOnly = acDrive;
             
             //ドライブの空きスペース
-            long ulFreeBytesAvailableToCaller;
+            long ulTotalFreeBytes;
 
             var diskInfo = new DriveInfo(acDriveOnly);
             // TotalFreeSpace counts all free space on the volume, ignoring per-user disk quotas.
-            ulFreeBytesAvailableToCaller = diskInfo.TotalFreeSpace;
+            ulTotalFreeBytes = diskInfo.TotalFreeSpace;
 
             //テラバイト単位表示
             double TeraSpace;
             double GigaSpace, MegaSpace;
-            if (ulFreeBytesAvailableToCaller >= TB)
+            if (ulTotalFreeBytes >= TB)
             {
-                TeraSpace = ulFreeBytesAvailableToCaller / TB;
+                TeraSpace = ulTotalFreeBytes / TB;
                 asDiskSpace = TeraSpace.ToString("0.000") + "TB";
             }
             //ギガバイト単位表示
-            else if (ulFreeBytesAvailableToCaller >= GB)
+            else if (ulTotalFreeBytes >= GB)
             {
-                GigaSpace = ulFreeBytesAvailableToCaller / GB;
+                GigaSpace = ulTotalFreeBytes / GB;
                 asDiskSpace = GigaSpace.ToString("0.000") + "GB";
             
             }else
             {
-                 MegaSpace = ulFreeBytesAvailableToCaller / MB;
+                 MegaSpace = ulTotalFreeBytes / MB;
                  asDiskSpace = MegaSpace.ToString("0.000") + "MB";
             }
 
@@ -410,7 +410,7 @@ namespace WindowsFormsApplication1
         {
             var setting = Setting.GetInstance();
             // The model position radios are usable only while grouping by model is on.
-            if (ChkBoxCameraModeAfter.Checked == true)
+            if (ChkBoxCameraModel.Checked == true)
             {
                 setting.SetCameraNameEnable(true);
                 RadioModelAfter.Enabled = true;
@@ -545,7 +545,7 @@ namespace WindowsFormsApplication1
             RadioAll.Enabled = false;
             RadioYear.Enabled = false;
             RadioDay.Enabled = false;
-            ChkBoxCameraModeAfter.Enabled = false;
+            ChkBoxCameraModel.Enabled = false;
             RadioModelAfter.Enabled = false; ;
             RadioModelBefore.Enabled = false;
             RadioRewriteNone.Enabled = false;
@@ -562,9 +562,9 @@ namespace WindowsFormsApplication1
             RadioAll.Enabled = true;
             RadioYear.Enabled = true;
             RadioDay.Enabled = true;
-            ChkBoxCameraModeAfter.Enabled = true;
-            RadioModelAfter.Enabled = ChkBoxCameraModeAfter.Checked;
-            RadioModelBefore.Enabled = ChkBoxCameraModeAfter.Checked;
+            ChkBoxCameraModel.Enabled = true;
+            RadioModelAfter.Enabled = ChkBoxCameraModel.Checked;
+            RadioModelBefore.Enabled = ChkBoxCameraModel.Checked;
             RadioRewriteNone.Enabled = true;
             RadioRewriteAbs.Enabled = true;
             RadioRewriteRename.Enabled = true;
@@ -584,9 +584,8 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void RadioCopy_CheckedChanged(object sender, EventArgs e)
         {
-            // Despite the name, this is RadioCopy's handler.
             if (RadioCopy.Checked == true)
             {
                 var setting = Setting.GetInstance();

@@ -83,7 +83,7 @@ namespace WindowsFormsApplication1
             this.Controls.Add(this.btnCancel);
             this.Name = "frmProgress";
             this.Text = "処理中";
-            this.Shown += new System.EventHandler(this.frmProgress_Load);
+            this.Shown += new System.EventHandler(this.frmProgress_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmProgress_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -29,7 +29,7 @@ namespace WindowsFormsApplication1
             ctrl.copyCancel();
         }
 
-        private void frmProgress_Load(object sender, EventArgs e)
+        private void frmProgress_Shown(object sender, EventArgs e)
         {
             Ctrl Ctrl = Ctrl.GetInstance();
             // The copy runs on its own thread so that the form keeps repainting and the cancel
@@ -50,11 +50,11 @@ namespace WindowsFormsApplication1
             Ctrl.Deleg setTotalFileNumPtr = new Ctrl.Deleg(setTotalFileNum);
             Ctrl.Deleg progressShowPtr = new Ctrl.Deleg(progressShow);
             Ctrl.Deleg setFinishPtr = new Ctrl.Deleg(setFinish);
-            Ctrl.Deleg setNoSpacePtr = new Ctrl.Deleg(setNoSpace);
+            Ctrl.Deleg setErrorPtr = new Ctrl.Deleg(setError);
             Ctrl.DelegStr setDirNamePtr = new Ctrl.DelegStr(setDirName);
             Ctrl.DelegStr msgSetPtr = new Ctrl.DelegStr(msgSet);
             ctrl.DoCpy(dstDir, setTotalFileNumPtr, progressShowPtr,
-                setFinishPtr, setDirNamePtr, setNoSpacePtr, msgSetPtr);
+                setFinishPtr, setDirNamePtr, setErrorPtr, msgSetPtr);
         }
 
         /// <summary>
@@ -163,13 +163,13 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// num 0 is the out-of-space message; 1 means a file or folder could not be read or written.
         /// </summary>
-        private void setNoSpace(int num)
+        private void setError(int num)
         {
             errNum = num;
-            this.Invoke(new setDelegete(setNoSpacehCore));
+            this.Invoke(new setDelegete(setErrorCore));
         }
 
-        private void setNoSpacehCore()
+        private void setErrorCore()
         {
             MessageBox.Show(errNum == 0 ? "容量が足りません" : "ファイルにアクセスできません", "ERROR");
         }

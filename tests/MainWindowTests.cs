@@ -65,7 +65,7 @@ namespace WindowsFormsApplication1.Tests
         {
             using (var form = Start())
             {
-                Field<CheckBox>(form, "ChkBoxCameraModeAfter").Checked = true;
+                Field<CheckBox>(form, "ChkBoxCameraModel").Checked = true;
                 Field<RadioButton>(form, "RadioModelAfter").Checked = true;
                 Assert.True(Field<RadioButton>(form, "RadioAll").Checked);
                 Assert.Equal(Today("yyyyMMdd") + "\\機種名", Field<Label>(form, "txtFolderPattern").Text);
@@ -77,7 +77,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.True(Setting.GetCameraNamePositionFront());
                 Assert.Equal("機種名\\" + Today("yyyy\\\\MM\\\\dd"), Field<Label>(form, "txtFolderPattern").Text);
 
-                Field<CheckBox>(form, "ChkBoxCameraModeAfter").Checked = false;
+                Field<CheckBox>(form, "ChkBoxCameraModel").Checked = false;
                 Assert.Equal(Today("yyyy\\\\MM\\\\dd"), Field<Label>(form, "txtFolderPattern").Text);
             }
         }
@@ -122,7 +122,7 @@ namespace WindowsFormsApplication1.Tests
             using (var form = Start("DstFolder=" + Dst))
             {
                 Field<RadioButton>(form, "RadioDay").Checked = true;
-                Field<CheckBox>(form, "ChkBoxCameraModeAfter").Checked = true;
+                Field<CheckBox>(form, "ChkBoxCameraModel").Checked = true;
                 Field<RadioButton>(form, "RadioModelAfter").Checked = true;
                 Field<RadioButton>(form, "RadioRewriteAbs").Checked = true;
                 Field<RadioButton>(form, "RadioCopy").Checked = true;
@@ -133,7 +133,7 @@ namespace WindowsFormsApplication1.Tests
             using (var form = Start())
             {
                 Assert.True(Field<RadioButton>(form, "RadioDay").Checked);
-                Assert.True(Field<CheckBox>(form, "ChkBoxCameraModeAfter").Checked);
+                Assert.True(Field<CheckBox>(form, "ChkBoxCameraModel").Checked);
                 Assert.True(Field<RadioButton>(form, "RadioModelAfter").Checked);
                 Assert.True(Field<RadioButton>(form, "RadioRewriteAbs").Checked);
                 Assert.True(Field<RadioButton>(form, "RadioCopy").Checked);
