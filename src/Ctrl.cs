@@ -371,7 +371,7 @@ namespace WindowsFormsApplication1
                 // stream must rewind it first.
                 Image img = Image.FromStream(fs, false, false);
                 int[] itemId = img.PropertyIdList;
-                int arrId = Array.IndexOf(itemId, (int)getId);
+                int arrId = Array.IndexOf(itemId, getId);
 
                 if (arrId != -1)
                 {
@@ -421,8 +421,7 @@ namespace WindowsFormsApplication1
                 // for tags. Other files return "".
                 if (extname.ToLower() == ".jpg" || extname.ToLower() == ".jpeg")
                 {
-                    string srcPathFull = srcPath;
-                    using (FileStream fs = File.OpenRead(srcPathFull))
+                    using (FileStream fs = File.OpenRead(srcPath))
                     {
                         if (fs.CanRead)
                         {
@@ -456,8 +455,7 @@ namespace WindowsFormsApplication1
 
                 if (extname.ToLower() == ".jpg" || extname.ToLower() == ".jpeg")
                 {
-                    string srcPathFull = srcPath;
-                    using (FileStream fs = File.OpenRead(srcPathFull))
+                    using (FileStream fs = File.OpenRead(srcPath))
                     {
                         if (fs.CanRead)
                         {
@@ -487,8 +485,7 @@ namespace WindowsFormsApplication1
 
                 if (extname.ToLower() == ".jpg" || extname.ToLower() == ".jpeg")
                 {
-                    string srcPathFull = srcPath;
-                    using (FileStream fs = File.OpenRead(srcPathFull))
+                    using (FileStream fs = File.OpenRead(srcPath))
                     {
                         if (fs.CanRead)
                         {

@@ -217,14 +217,12 @@ namespace WindowsFormsApplication1
             string cName;            
             String ext;
             FileStream fs;
-            string srcFileName;
- 
+
             cName = "";
             ext = System.IO.Path.GetExtension(srcPath);
             if ((ext.ToLower() == ".jpg") || (ext.ToLower() == ".jpeg"))
             {
-                srcFileName = srcPath;
-                using (fs = File.OpenRead(srcFileName))
+                using (fs = File.OpenRead(srcPath))
                 {
                     if (fs.CanRead)
                     {
@@ -236,7 +234,6 @@ namespace WindowsFormsApplication1
                         }
                         catch
                         {
-                            ;
                         }
                     }
                     fs.Dispose();
@@ -294,8 +291,7 @@ namespace WindowsFormsApplication1
                     temp = temp.Remove(deleteIndex);
                 }
             }
-            // Given an empty array, TrimEnd removes trailing whitespace.
-            temp = temp.TrimEnd(new char[] { });
+            temp = temp.TrimEnd();
             retStr = temp;
             img.Dispose();
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
-using System.Linq;
 
 
 namespace WindowsFormsApplication1
@@ -68,7 +67,7 @@ namespace WindowsFormsApplication1
                 var ctrl = Ctrl.GetInstance();
 
                 string[] fName = (string[])e.Data.GetData(DataFormats.FileDrop);
-                int cnt = fName.Count<string>();
+                int cnt = fName.Length;
                 // Files and folders alike are queued, all before the progress dialog opens.
                 for (int i = 0; i < cnt; i++)
                 {
@@ -244,7 +243,7 @@ namespace WindowsFormsApplication1
                 string stDiskSpace;
                 int nUsedPercent;
 
-                GetFreeSpace(dstDirName.Substring(0, 1), out stDiskSpace, out nUsedPercent);
+                GetFreeSpace(stDrive, out stDiskSpace, out nUsedPercent);
                 txtDiskSpace.Text = stDiskSpace;
                 
                 progressDiskSpace.Value = 0;
@@ -296,13 +295,10 @@ namespace WindowsFormsApplication1
             const double MB = 1000000;
             const double TB = 1000000000000.0;
 
-            //フォルダーがあるドライブ
-            string acDriveOnly = acDrive;
-            
             //ドライブの空きスペース
             long ulTotalFreeBytes;
 
-            var diskInfo = new DriveInfo(acDriveOnly);
+            var diskInfo = new DriveInfo(acDrive);
             // TotalFreeSpace counts all free space on the volume, ignoring per-user disk quotas.
             ulTotalFreeBytes = diskInfo.TotalFreeSpace;
 
@@ -529,10 +525,6 @@ namespace WindowsFormsApplication1
 
         private void MenuStripCameraName_Click(object sender, EventArgs e)
         {
-            var setting = Setting.GetInstance();
-
-            //行き先フォルダ
-            string stDstDir = setting.GetDstDirName();
             var frm1 = new FormCameraName();
             frm1.ShowDialog();
             frm1.Dispose();
@@ -546,7 +538,7 @@ namespace WindowsFormsApplication1
             RadioYear.Enabled = false;
             RadioDay.Enabled = false;
             ChkBoxCameraModel.Enabled = false;
-            RadioModelAfter.Enabled = false; ;
+            RadioModelAfter.Enabled = false;
             RadioModelBefore.Enabled = false;
             RadioRewriteNone.Enabled = false;
             RadioRewriteAbs.Enabled = false;

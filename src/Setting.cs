@@ -88,10 +88,9 @@ namespace WindowsFormsApplication1
 
             // The enum is stored as its integer value, so reordering the enum members changes the
             // meaning of existing files.
-            int value = (int)GetDirNameKind();
-            buf = INF_PARA_DIRNAME_KIND + (value).ToString();
+            buf = INF_PARA_DIRNAME_KIND + ((int)GetDirNameKind()).ToString();
             swFile.WriteLine(buf);
-            buf = INF_PARA_DST_DIRNAME + (settingParam.dstDirName);
+            buf = INF_PARA_DST_DIRNAME + settingParam.dstDirName;
             swFile.WriteLine(buf);
             // Booleans are stored as 0 or 1. On load, any non-zero value reads as true.
             if (GetCameraNameEnable() == false)
@@ -103,22 +102,21 @@ namespace WindowsFormsApplication1
                 buf = INF_PARA_CAMERA_MODEL + "1";
             }
             swFile.WriteLine(buf);
-            int value2 = 0;
+            int placeValue = 0;
             if (GetCameraNamePositionFront() == true)
             {
-                value2 = 1;
+                placeValue = 1;
             }
-            buf = INF_PARA_CAMERA_MODEL_PLACE + (value2).ToString();
+            buf = INF_PARA_CAMERA_MODEL_PLACE + placeValue.ToString();
             swFile.WriteLine(buf);
-            int value3 = (int)settingParam.rewriteMode;
-            buf = INF_PARA_REWRITE_MODE + (value3).ToString();
+            buf = INF_PARA_REWRITE_MODE + ((int)settingParam.rewriteMode).ToString();
             swFile.WriteLine(buf);
-            int value4 = 0;
+            int copyValue = 0;
             if (GetCopyMode() == true)
             {
-                value4 = 1;
+                copyValue = 1;
             }
-            buf = INF_PARA_COPY_MODE + (value4).ToString();
+            buf = INF_PARA_COPY_MODE + copyValue.ToString();
             swFile.WriteLine(buf);
             swFile.Close();
         }
@@ -193,9 +191,9 @@ namespace WindowsFormsApplication1
                         int firstEqual = buf.IndexOf('=');
                         getVal = int.Parse(buf.Substring(firstEqual + 1));
                         int wrVal = 0;
-                        // Only 0 to 3 map to a defined mode. Anything else loads as 0,
-                        // MODE_REWRITE_NEW.
-                        if ((getVal >= 0) && (getVal <= 3))
+                        // Only 0 to MODE_REWRITE_NONE map to a defined mode. Anything else loads as
+                        // 0, MODE_REWRITE_NEW.
+                        if ((getVal >= 0) && (getVal <= (int)ENUM_REWRITE_MODE.MODE_REWRITE_NONE))
                         {
                             wrVal = getVal;
                         }
@@ -428,12 +426,11 @@ namespace WindowsFormsApplication1
 
         public ENUM_REWRITE_MODE GetRewriteMode()
         {
-            // settingInst is the only instance, so this reads the same field as this.settingParam.
-            return settingInst.settingParam.rewriteMode;
+            return settingParam.rewriteMode;
         }
         public void SetRewriteMode(ENUM_REWRITE_MODE setMode)
         {
-            settingInst.settingParam.rewriteMode = setMode;
+            settingParam.rewriteMode = setMode;
         }
 
     }

@@ -31,14 +31,13 @@ namespace WindowsFormsApplication1
 
         private void frmProgress_Shown(object sender, EventArgs e)
         {
-            Ctrl Ctrl = Ctrl.GetInstance();
             // The copy runs on its own thread so that the form keeps repainting and the cancel
             // button can still take clicks while DoCpy runs.
-            System.Threading.Thread Thread =
+            System.Threading.Thread thread =
                 new System.Threading.Thread(
                     new System.Threading.ThreadStart(StartProc));
             // バックグラウンド スレッドを開始
-            Thread.Start();
+            thread.Start();
         }
 
         private void StartProc()
